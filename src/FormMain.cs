@@ -1177,13 +1177,13 @@ namespace BulkCallHandlerDelete
                         GridReport.DataSource = pCallHandleDataTable;
 
                         // some display change
-                        GridReport.Columns["CallHandlerName"].HeaderText = "Call Handler    ";
-                        GridReport.Columns["DisplayName"].HeaderText = "Object Name";
+                        GridReport.Columns["callhandlername"].HeaderText = "Call Handler    ";
+                        GridReport.Columns["displayname"].HeaderText = "Object Name";
                         GridReport.Columns["ObjectTypeName"].HeaderText = "Object Type";
                         GridReport.Columns["LinkDescription"].HeaderText = "Link Description";
                         //hide others
                         GridReport.Columns["ObjectType"].Visible = false;
-                        GridReport.Columns["ObjectId"].Visible = false;
+                        GridReport.Columns["objectid"].Visible = false;
                         GridReport.Columns["PrimaryCallHandlerObjectID"].Visible = false;
 
                         // Set row height & autosize property
@@ -1193,8 +1193,8 @@ namespace BulkCallHandlerDelete
                         // Sorting is off because the handler name sits only on the first row of
                         // each handler's block. Reordering would separate rows from the name they
                         // belong to.
-                        GridReport.Columns["CallHandlerName"].SortMode = DataGridViewColumnSortMode.NotSortable;
-                        GridReport.Columns["DisplayName"].SortMode = DataGridViewColumnSortMode.NotSortable;
+                        GridReport.Columns["callhandlername"].SortMode = DataGridViewColumnSortMode.NotSortable;
+                        GridReport.Columns["displayname"].SortMode = DataGridViewColumnSortMode.NotSortable;
                         GridReport.Columns["ObjectTypeName"].SortMode = DataGridViewColumnSortMode.NotSortable;
                         GridReport.Columns["LinkDescription"].SortMode = DataGridViewColumnSortMode.NotSortable;
 
