@@ -99,6 +99,9 @@ namespace BulkCallHandlerDelete
 
             // find selected callhandler
             DataRow[] foundRows;
+            // A row toggled last can still hold its new value as a pending edit, which the filter
+            // below does not see; committing the table first makes every click count.
+            dtSelectCallHandler.AcceptChanges();
             // Rows never clicked hold DBNull in "selected" and do not match this filter.
             foundRows = dtSelectCallHandler.Select("selected = true");
             if (foundRows.Length == 0)
