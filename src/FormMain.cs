@@ -314,9 +314,11 @@ namespace BulkCallHandlerDelete
                     Logger.Log("*** Start loading Call Handler under a extension range. ***", true, true, false, false, false, false, false);
                     // The worker runs off the UI thread while ShowDialog blocks here and keeps
                     // messages pumping. The worker closes the splash on every return path, and
-                    // that close is what lets this method continue.
-                    Task.Factory.StartNew(() => rets = AddCallHandlerByExtensionrange(lExtension, hExtension, out dtCallHandlers));
+                    // that close is what lets this method continue; the close comes just before
+                    // the worker returns its result, so the result is waited for.
+                    Task rangeLoadTask = Task.Factory.StartNew(() => rets = AddCallHandlerByExtensionrange(lExtension, hExtension, out dtCallHandlers));
                     _splashScreen.ShowDialog(this);
+                    rangeLoadTask.Wait();
                     Logger.Log("*** Complete Call Handler data loading under a extension range. ***", true, true, false, false, false, false, false);
                     if (!rets)
                     {
@@ -410,8 +412,9 @@ namespace BulkCallHandlerDelete
 
             // throw task to display splash screen until task get complete
             Logger.Log("*** Start loading Call Handler data. ***", true, true, false, false, false, false, false);
-            Task.Factory.StartNew(() => ret = LoadCallHandlers(strQuery, out dtCallHandlers, queryParams));
+            Task loadTask = Task.Factory.StartNew(() => ret = LoadCallHandlers(strQuery, out dtCallHandlers, queryParams));
             _splashScreen.ShowDialog(this);
+            loadTask.Wait();
             Logger.Log("*** Complete Call Handler data loading. ***", true, true, false, false, false, false, false);
 
             // On failure LoadCallHandlers has already cleared the grid and the inputs.
@@ -984,8 +987,9 @@ namespace BulkCallHandlerDelete
 
             // throw task to display splash screen until task get complete
             Logger.Log("*** Start dependency report generation. ***", true, true, false, false, false, false, false);
-            Task.Factory.StartNew(() => ret = GenerateDependencyReport(out oDependencyDataTable));
+            Task reportTask = Task.Factory.StartNew(() => ret = GenerateDependencyReport(out oDependencyDataTable));
             _splashScreen.ShowDialog(this);
+            reportTask.Wait();
             Logger.Log("*** Complete dependency report generation. ***", true, true, false, false, false, false, false);
 
             // inavlid while doing dependency checking
