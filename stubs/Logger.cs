@@ -57,7 +57,7 @@ namespace Cisco.Utility
                 }
             }
             RichTextBox textBox = _textBox;
-            if (pShowInTextBox && textBox != null)
+            if (pShowInTextBox && textBox != null && !textBox.IsDisposed)
             {
                 MethodInvoker append = () => textBox.AppendText(pText + Environment.NewLine);
                 if (textBox.InvokeRequired)
