@@ -188,6 +188,16 @@ namespace BulkCallHandlerDelete.Tests
         }
 
         /// <summary>
+        /// Queues the handlers, runs the report and moves on to the replacement page.
+        /// </summary>
+        public void ReachReplacementPage(params string[] pNames)
+        {
+            Queue(pNames);
+            Assert.Null(Click("buttonRunReport"));
+            Assert.Null(Click("buttonRDRNext"));
+        }
+
+        /// <summary>
         /// Searches the replacement dialog for the name and chooses the first match; returns what
         /// the program says to the choice.
         /// </summary>

@@ -22,14 +22,12 @@ namespace BulkCallHandlerDelete.Tests
         }
 
         /// <summary>
-        /// Queues the handlers, runs the report and moves on to the delete page, choosing the
-        /// replacement where the program asks for one.
+        /// Queues the handlers, runs the report, chooses the replacement and moves on to the delete
+        /// page.
         /// </summary>
         private static void ReachDeletePage(App pApp, string pReplacement, params string[] pNames)
         {
-            pApp.Queue(pNames);
-            Assert.Null(pApp.Click("buttonRunReport"));
-            Assert.Null(pApp.Click("buttonRDRNext"));
+            pApp.ReachReplacementPage(pNames);
             Assert.Null(pApp.ChooseReplacement(pReplacement));
             Assert.Null(pApp.Click("buttonSRNext"));
         }

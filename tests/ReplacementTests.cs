@@ -10,9 +10,7 @@ namespace BulkCallHandlerDelete.Tests
         {
             using (App app = App.Start())
             {
-                app.Queue("Sales");
-                Assert.Null(app.Click("buttonRunReport"));
-                Assert.Null(app.Click("buttonRDRNext"));
+                app.ReachReplacementPage("Sales");
                 Assert.Null(app.ChooseReplacement("Spa"));
                 Assert.Equal("Spare", app.OnUi(() => app.Get<TextBox>("textSelectedUserName").Text));
                 Assert.Equal("1700", app.OnUi(() => app.Get<TextBox>("textSelectedUserExtension").Text));
@@ -26,9 +24,7 @@ namespace BulkCallHandlerDelete.Tests
         {
             using (App app = App.Start())
             {
-                app.Queue("Sales");
-                Assert.Null(app.Click("buttonRunReport"));
-                Assert.Null(app.Click("buttonRDRNext"));
+                app.ReachReplacementPage("Sales");
                 Assert.Equal("You can not select call handler you are trying to delete as a replacement handler.", app.ChooseReplacement("Sales"));
                 Assert.Null(app.Answer(DialogResult.OK));
                 Assert.Equal(string.Empty, app.OnUi(() => app.Get<TextBox>("textSelectedUserName").Text));

@@ -67,9 +67,7 @@ namespace BulkCallHandlerDelete.Tests
         {
             using (App app = App.Start())
             {
-                app.Queue("Sales");
-                Assert.Null(app.Click("buttonRunReport"));
-                Assert.Null(app.Click("buttonRDRNext"));
+                app.ReachReplacementPage("Sales");
                 Assert.Null(app.ChooseReplacement("Spare"));
                 Assert.Null(app.Click("buttonSRPrevious"));
                 Assert.Null(app.Click("buttonRDRPrevious"));
