@@ -20,7 +20,7 @@ namespace BulkCallHandlerDelete.Tests
     /// </summary>
     sealed class App : IDisposable
     {
-        public static readonly string Root = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../.."));
+        private static readonly string Root = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../.."));
         private readonly Thread _thread;
         private Exception _error;
         private volatile bool _busy;
@@ -51,7 +51,7 @@ namespace BulkCallHandlerDelete.Tests
 
         public bool Ended => _thread.Join(10000);
 
-        public static void LoadSampleData()
+        private static void LoadSampleData()
         {
             using (Process setup = Process.Start(new ProcessStartInfo("bash", Path.Combine(Root, "stubs/db/setup.sh")) { UseShellExecute = false }))
             {
@@ -221,7 +221,7 @@ namespace BulkCallHandlerDelete.Tests
 
         public string Next()
         {
-            return WaitFor(() =>
+            string said = WaitFor(() =>
             {
                 Form dialog = Dialog();
                 if (dialog != null)
@@ -230,7 +230,8 @@ namespace BulkCallHandlerDelete.Tests
                     return text == null ? dialog.Text : (string) text.GetValue(dialog);
                 }
                 return _busy ? null : "";
-            }, "the action") is string s && s.Length > 0 ? s : null;
+            }, "the action");
+            return said.Length > 0 ? said : null;
         }
 
         private void Catch(Action pAction)
