@@ -44,7 +44,9 @@ namespace BulkCallHandlerDelete.Tests
         public static App Start()
         {
             var app = new App();
-            app.Form = app.WaitFor(() => Forms().OfType<FormMain>().FirstOrDefault(f => f.Visible), "the main window");
+            // Under Mono a form can be Visible before its thread is recorded, and Invoke then runs on
+            // the caller's thread; once InvokeRequired holds here, the no-op waits for Load to end.
+            app.Form = app.WaitFor(() => Forms().OfType<FormMain>().FirstOrDefault(f => f.Visible && f.InvokeRequired), "the main window");
             app.OnUi(() => { });
             return app;
         }
