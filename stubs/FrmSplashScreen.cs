@@ -1,4 +1,4 @@
-// Stand-in for the utility library's "please wait" splash: a small borderless form with one label.
+// Stand-in for the utility library's "please wait" splash: a small fixed form with one label and no control box.
 using System.Drawing;
 using System.Windows.Forms;
 
