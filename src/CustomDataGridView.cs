@@ -59,6 +59,12 @@ namespace BulkCallHandlerDelete
             // calculate the delta available width
             int delta = Size.Width - totalVisibleColWidth - 3;
 
+            // Shown row headers take width from the client area as well.
+            if (RowHeadersVisible)
+            {
+                delta -= RowHeadersWidth;
+            }
+
             // A shown vertical scroll bar takes width from the client area, so the stretched
             // column would otherwise spill under it and force a horizontal scroll bar.
             if (VerticalScrollBar.Visible)
@@ -76,8 +82,8 @@ namespace BulkCallHandlerDelete
                 // the total visible columns width is less than the grid's width, disable
                 // auto-sizing for the last column and expand it to the available space
                 lastVisibleColumn.AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
-                // Example: grid 600 wide, visible columns 450 in total, no scroll bar gives delta
-                // 600-450-3 = 147, so a 100 wide last column becomes 247.
+                // Example: grid 600 wide, visible columns 450 in total, no row headers and no scroll
+                // bar give delta 600-450-3 = 147, so a 100 wide last column becomes 247.
                 lastVisibleColumn.Width = newWidth;
             }
         }

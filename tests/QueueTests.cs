@@ -55,7 +55,7 @@ namespace BulkCallHandlerDelete.Tests
         }
 
         [Fact]
-        public void GridStretchesItsLastVisibleColumnAndNeverShrinksIt()
+        public void GridStretchesItsLastVisibleColumnBesideItsRowHeadersAndNeverShrinksIt()
         {
             using (App app = App.Start())
             {
@@ -67,6 +67,11 @@ namespace BulkCallHandlerDelete.Tests
                     int visible = grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Sum(c => c.Width);
                     int scrollBar = grid.Controls.OfType<VScrollBar>().Where(s => s.Visible).Sum(s => s.Width);
                     Assert.Equal(grid.Width - 3 - scrollBar, visible);
+
+                    grid.RowHeadersVisible = true;
+                    grid.ForceResize();
+                    visible = grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Sum(c => c.Width);
+                    Assert.Equal(grid.Width - 3 - scrollBar, visible + grid.RowHeadersWidth);
 
                     grid.Width = 60;
                     int content = last.Width;
