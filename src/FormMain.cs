@@ -228,7 +228,7 @@ namespace BulkCallHandlerDelete
 
                 case "call handlers within this extension range":
                     int intWidth = 0;
-                    string strnEtIno = string.Empty;
+                    string strExtension = string.Empty;
 
                     // write code to get call handler based on its extension range
                     // LOW
@@ -259,13 +259,13 @@ namespace BulkCallHandlerDelete
                     intWidth = 0;
                     // A leading "+" is dropped before parsing, so "+1000" becomes "1000". ulong
                     // parsing rejects any other sign, letters, and values above ulong.MaxValue.
-                    strnEtIno = textBoxExtLow.Text.Trim();
+                    strExtension = textBoxExtLow.Text.Trim();
                     if (textBoxExtLow.Text.StartsWith("+"))
                     {
                         intWidth = (textBoxExtLow.TextLength);
-                        strnEtIno = textBoxExtLow.Text.Substring(1, intWidth - 1);
+                        strExtension = textBoxExtLow.Text.Substring(1, intWidth - 1);
                     }
-                    if (!ulong.TryParse(strnEtIno, out lExtension))
+                    if (!ulong.TryParse(strExtension, out lExtension))
                     {
                         CleanAllControls();
                         textBoxExtLow.Focus();
@@ -274,13 +274,13 @@ namespace BulkCallHandlerDelete
                         return;
                     }
                     intWidth = 0;
-                    strnEtIno = textBoxExtHigh.Text.Trim();
+                    strExtension = textBoxExtHigh.Text.Trim();
                     if (textBoxExtHigh.Text.StartsWith("+"))
                     {
                         intWidth = (textBoxExtHigh.TextLength);
-                        strnEtIno = textBoxExtHigh.Text.Substring(1, intWidth - 1);
+                        strExtension = textBoxExtHigh.Text.Substring(1, intWidth - 1);
                     }
-                    if (!ulong.TryParse(strnEtIno, out hExtension))
+                    if (!ulong.TryParse(strExtension, out hExtension))
                     {
                         CleanAllControls();
                         textBoxExtHigh.Focus();
@@ -629,14 +629,14 @@ namespace BulkCallHandlerDelete
             {
                 // extension
                 int intWidth = 0;
-                ulong nO = 0;
-                string strnEtIno = srcRow["DTMFAccessId"].ToString();
+                ulong extension = 0;
+                string strExtension = srcRow["DTMFAccessId"].ToString();
                 if (srcRow["DTMFAccessId"].ToString().StartsWith("+"))
                 {
                     intWidth = (srcRow["DTMFAccessId"].ToString().Length);
-                    strnEtIno = srcRow["DTMFAccessId"].ToString().Substring(1, intWidth - 1);
+                    strExtension = srcRow["DTMFAccessId"].ToString().Substring(1, intWidth - 1);
                 }
-                if (!ulong.TryParse(strnEtIno, out nO))
+                if (!ulong.TryParse(strExtension, out extension))
                 {
                     // invalid extension value - do not add
                     Logger.Log(
@@ -648,7 +648,7 @@ namespace BulkCallHandlerDelete
                 // A handler is kept only if its display name has not been taken in this run.
                 // _callHandlerList is cleared before each range load, so of two handlers sharing a
                 // display name only the first one read is listed.
-                if (nO <= pExtensionEnd & nO >= pExtensionStart && !_callHandlerList.Contains(srcRow["DisplayName"].ToString()))
+                if (extension <= pExtensionEnd & extension >= pExtensionStart && !_callHandlerList.Contains(srcRow["DisplayName"].ToString()))
                 {
                     pCallHandlerDataTable.ImportRow(srcRow);
                     _callHandlerList.Add(srcRow["DisplayName"].ToString());
@@ -1137,10 +1137,10 @@ namespace BulkCallHandlerDelete
                     // Only the first row of each handler's block gets "callhandlername". Its other
                     // rows keep DBNull, so the grid shows the name once per block and the log
                     // prints it empty for those rows.
-                    DataRow dtnCaRowt = dtReport.Rows[0];
-                    dtnCaRowt.BeginEdit();
-                    dtnCaRowt["callhandlername"] = callHandler["DisplayName"].ToString();
-                    dtnCaRowt.EndEdit();
+                    DataRow firstRow = dtReport.Rows[0];
+                    firstRow.BeginEdit();
+                    firstRow["callhandlername"] = callHandler["DisplayName"].ToString();
+                    firstRow.EndEdit();
                     // merge two table
                     oDependencyReport.Merge(dtReport);
 
@@ -1367,10 +1367,10 @@ namespace BulkCallHandlerDelete
             Logger.Log("*** Start call handler' deletion process ***", true, true, false, false, false, false, false);
 
             DbFetchResult fetchResult;
-            ConnectionAdoNetDatabaseFunctions qlFunctions = null;
+            ConnectionAdoNetDatabaseFunctions dbFunctions = null;
             try
             {
-                qlFunctions = GlobalItems.CurrentConnectionServer.DatabaseFunctions;
+                dbFunctions = GlobalItems.CurrentConnectionServer.DatabaseFunctions;
             }
             catch (Exception ex)
             {
@@ -1402,14 +1402,14 @@ namespace BulkCallHandlerDelete
                 }
 
                 // Delete call-handler
-                qlFunctions.StartNewCommand("csp_CallhandlerDelete", true);
-                qlFunctions.AddCommandParam("pObjectId", IfxType.VarChar, pRow["objectId"].ToString(), false,
+                dbFunctions.StartNewCommand("csp_CallhandlerDelete", true);
+                dbFunctions.AddCommandParam("pObjectId", IfxType.VarChar, pRow["objectId"].ToString(), false,
                     true);
-                qlFunctions.AddCommandParam("pReplacementCallhandlerObjectId", IfxType.VarChar, _ReplaceCallHandlerObjectId,
+                dbFunctions.AddCommandParam("pReplacementCallhandlerObjectId", IfxType.VarChar, _ReplaceCallHandlerObjectId,
                     false, true);
                 try
                 {
-                    fetchResult = qlFunctions.ExecuteProc();
+                    fetchResult = dbFunctions.ExecuteProc();
                 }
                 catch (Exception ex)
                 {
