@@ -25,7 +25,7 @@ namespace BulkCallHandlerDelete
                 if (_defaultInstance == null)
                 {
                     _defaultInstance = new FormMain();
-                    _defaultInstance.FormClosed += defaultInstance_FormCloased;
+                    _defaultInstance.FormClosed += defaultInstance_FormClosed;
                 }
                 return _defaultInstance;
             }
@@ -54,7 +54,7 @@ namespace BulkCallHandlerDelete
         /// Runs the shared exit path with this instance, then drops the reference so Default makes
         /// a new form next time.
         /// </summary>
-        private static void defaultInstance_FormCloased(object sender, FormClosedEventArgs e)
+        private static void defaultInstance_FormClosed(object sender, FormClosedEventArgs e)
         {
             GlobalItems.FinalExit(false, _defaultInstance);
             _defaultInstance = null;
