@@ -54,7 +54,7 @@ namespace BulkCallHandlerDelete
 
             // sum up widths of all visible grid columns
             int totalVisibleColWidth =
-                ((from DataGridViewColumn oCol in Columns where oCol.Visible select oCol.Width)).Sum();
+                (from DataGridViewColumn oCol in Columns where oCol.Visible select oCol.Width).Sum();
 
             // calculate the delta available width
             int delta = Size.Width - totalVisibleColWidth - 3;

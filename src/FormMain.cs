@@ -151,7 +151,7 @@ namespace BulkCallHandlerDelete
             Logger.Log(
                 "===============================================================================",
                 false, false, true, false, false, false, false);
-            Logger.Log("Running Bulk Call Handler Delete version:" + Application.ProductVersion.ToString(),
+            Logger.Log("Running Bulk Call Handler Delete version:" + Application.ProductVersion,
                 false, false, true, false, false, false, false);
             Logger.Log(
                 "Remote Connection server name=" +
@@ -227,7 +227,6 @@ namespace BulkCallHandlerDelete
                 #region "Extension"
 
                 case "call handlers within this extension range":
-                    int intWidth = 0;
                     string strExtension = string.Empty;
 
                     // write code to get call handler based on its extension range
@@ -256,14 +255,12 @@ namespace BulkCallHandlerDelete
                     }
 
                     // high and low value without "+"
-                    intWidth = 0;
                     // A leading "+" is dropped before parsing, so "+1000" becomes "1000". ulong
                     // parsing rejects any other sign, letters, and values above ulong.MaxValue.
                     strExtension = textBoxExtLow.Text.Trim();
                     if (textBoxExtLow.Text.StartsWith("+"))
                     {
-                        intWidth = (textBoxExtLow.TextLength);
-                        strExtension = textBoxExtLow.Text.Substring(1, intWidth - 1);
+                        strExtension = textBoxExtLow.Text.Substring(1);
                     }
                     if (!ulong.TryParse(strExtension, out lExtension))
                     {
@@ -273,12 +270,10 @@ namespace BulkCallHandlerDelete
                             "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         return;
                     }
-                    intWidth = 0;
                     strExtension = textBoxExtHigh.Text.Trim();
                     if (textBoxExtHigh.Text.StartsWith("+"))
                     {
-                        intWidth = (textBoxExtHigh.TextLength);
-                        strExtension = textBoxExtHigh.Text.Substring(1, intWidth - 1);
+                        strExtension = textBoxExtHigh.Text.Substring(1);
                     }
                     if (!ulong.TryParse(strExtension, out hExtension))
                     {
@@ -628,13 +623,11 @@ namespace BulkCallHandlerDelete
             foreach (DataRow srcRow in dtSourceTable.Rows)
             {
                 // extension
-                int intWidth = 0;
                 ulong extension = 0;
                 string strExtension = srcRow["DTMFAccessId"].ToString();
                 if (srcRow["DTMFAccessId"].ToString().StartsWith("+"))
                 {
-                    intWidth = (srcRow["DTMFAccessId"].ToString().Length);
-                    strExtension = srcRow["DTMFAccessId"].ToString().Substring(1, intWidth - 1);
+                    strExtension = srcRow["DTMFAccessId"].ToString().Substring(1);
                 }
                 if (!ulong.TryParse(strExtension, out extension))
                 {
@@ -742,9 +735,7 @@ namespace BulkCallHandlerDelete
         /// </summary>
         private bool IsAtLeastOneItemSelectedForRestore()
         {
-            bool found = false;
-            found = GridCallHandlers.Rows.Cast<DataGridViewRow>().Any(oRow => oRow.Cells["selected"].Value.Equals(true));
-            return found;
+            return GridCallHandlers.Rows.Cast<DataGridViewRow>().Any(oRow => oRow.Cells["selected"].Value.Equals(true));
         }
 
         /// <summary>
