@@ -21,16 +21,14 @@ namespace BulkCallHandlerDelete
             // Each branch matches call actions on targethandlerobjectid, so only actions that
             // route directly to this handler are found; a chain through another handler shows just
             // the first link.
-            const string FUNCTION_NAME = "[debug] Entering in GetDependecyReport function.";
             // Every branch of the UNION below must keep the same six columns in the same order and
             // types, or the database rejects the whole statement: PrimaryCallHandlerObjectID,
             // ObjectTypeName, display name, object ID, ObjectType, LinkDescription.
-            Logger.Log(FUNCTION_NAME, true, false, false, true, false, false, false);
+            Logger.Log("[debug] Entering in GetDependecyReport function.", true, false, false, true, false, false, false);
             
             // istemplate and isprimary split call handlers into four kinds: plain handlers (0,0),
             // handler templates (1,0), user handlers (0,1) and user templates (1,1); each branch
             // filters on one pair so a row lands under the right ObjectTypeName.
-            bool functionReturnValue = false;
             // Set before anything can fail so every false return leaves the out parameter null.
             pDependencyTable = null;
             // UNION rather than UNION ALL removes identical rows, so a handler that reaches the
@@ -242,7 +240,7 @@ namespace BulkCallHandlerDelete
             try
             {
                 // fetch Data into data table         
-                dbFetchResult = GlobalItems.CurrentConnectionServer.DatabaseFunctions.FillDataTableBlocking(strSql, out pDependencyTable, false, new object[0]);
+                dbFetchResult = GlobalItems.CurrentConnectionServer.DatabaseFunctions.FillDataTableBlocking(strSql, out pDependencyTable, false);
             }
             catch (Exception ex)
             {
@@ -269,8 +267,7 @@ namespace BulkCallHandlerDelete
                 Logger.Log("(error) while fetching dependency report for a selected call handler.", true, true, false, false, true, false, false);
                 return false; 
             }
-            functionReturnValue = true;
-            return functionReturnValue;
+            return true;
         }
     }
 }
