@@ -63,7 +63,7 @@ namespace BulkCallHandlerDelete
         private void buttonNext_Click(object sender, EventArgs e)
         {
             // check at least one call handler selected
-            if (!IsAtLeastOneItemSelectedForRestore())
+            if (!IsAtLeastOneItemSelectedForDelete())
             {
                 MessageBox.Show(
                     "No call handler are selected to delete. You must select atleast one call handler record before continuing.",
@@ -733,7 +733,7 @@ namespace BulkCallHandlerDelete
         /// Reads the grid rather than the table, so with no rows the result is false. DBNull cells
         /// count as unchecked.
         /// </summary>
-        private bool IsAtLeastOneItemSelectedForRestore()
+        private bool IsAtLeastOneItemSelectedForDelete()
         {
             return GridCallHandlers.Rows.Cast<DataGridViewRow>().Any(oRow => oRow.Cells["selected"].Value.Equals(true));
         }
